@@ -127,11 +127,3 @@ namespace UnityEngine.UI
 		public string text = "";
 	}
 }
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array) => array.Length;
-	}
-}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class StoryClick : MonoBehaviour
@@ -15,7 +14,7 @@ public class StoryClick : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if ((Extensions.get_length(texting) > 1))
+		if (texting.Length > 1)
 			storyStart = true;
 	}
 
@@ -35,7 +34,7 @@ public class StoryClick : MonoBehaviour
 		Global.storytext.text = (String.Empty + texting [nextText]);
 		if (storyStart) {
 			nextText = nextText + 1;
-			if (nextText == Extensions.get_length(texting)) {
+			if (nextText == texting.Length) {
 				Global.morestory = false;
 				nextText = 0;
 			}
