@@ -35,19 +35,19 @@ public class CameraMove : MonoBehaviour
     {
         if (moving)
         {
-            float num = (Time.time - startTime) / totalTime;
-            if (!(num >= 1f))
+            float t = (Time.time - startTime) / totalTime;
+            if (!(t >= 1f))
             {
-                float num2 = Mathf.Pow(1f - num, 3f) * posA.x + 3f * posB.position.x * num * Mathf.Pow(1f - num, 2f) + 3f * posC.position.x * Mathf.Pow(num, 2f) * (1f - num) + Mathf.Pow(num, 3f) * posD.position.x;
-                Camera.main.transform.position = new Vector3(num2, Camera.main.transform.position.y, Camera.main.transform.position.z);
-                float num3 = Mathf.Pow(1f - num, 3f) * posA.y + 3f * posB.position.y * num * Mathf.Pow(1f - num, 2f) + 3f * posC.position.y * Mathf.Pow(num, 2f) * (1f - num) + Mathf.Pow(num, 3f) * posD.position.y;
-                Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, num3, Camera.main.transform.position.z);
-                float num4 = Mathf.Pow(1f - num, 3f) * posA.z + 3f * posB.position.z * num * Mathf.Pow(1f - num, 2f) + 3f * posC.position.z * Mathf.Pow(num, 2f) * (1f - num) + Mathf.Pow(num, 3f) * posD.position.z;
-                Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, num4);
+                float x = Mathf.Pow(1f - t, 3f) * posA.x + 3f * posB.position.x * t * Mathf.Pow(1f - t, 2f) + 3f * posC.position.x * Mathf.Pow(t, 2f) * (1f - t) + Mathf.Pow(t, 3f) * posD.position.x;
+                Camera.main.transform.position = new Vector3(x, Camera.main.transform.position.y, Camera.main.transform.position.z);
+                float y = Mathf.Pow(1f - t, 3f) * posA.y + 3f * posB.position.y * t * Mathf.Pow(1f - t, 2f) + 3f * posC.position.y * Mathf.Pow(t, 2f) * (1f - t) + Mathf.Pow(t, 3f) * posD.position.y;
+                Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, y, Camera.main.transform.position.z);
+                float z = Mathf.Pow(1f - t, 3f) * posA.z + 3f * posB.position.z * t * Mathf.Pow(1f - t, 2f) + 3f * posC.position.z * Mathf.Pow(t, 2f) * (1f - t) + Mathf.Pow(t, 3f) * posD.position.z;
+                Camera.main.transform.position = new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y, z);
                 Camera.main.transform.rotation = Quaternion.Slerp(Camera.main.transform.rotation, newLocation.transform.rotation, Time.deltaTime);
             }
 
-            if (!(num < 1f))
+            if (!(t < 1f))
             {
                 moving = false;
                 Global.cameraMoving = false;
