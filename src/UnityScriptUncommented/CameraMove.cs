@@ -36,7 +36,7 @@ public class CameraMove : MonoBehaviour
         if (moving)
         {
             float t = (Time.time - startTime) / totalTime;
-            if (!(t >= 1f))
+            if (t < 1f)
             {
                 float x = Mathf.Pow(1f - t, 3f) * posA.x + 3f * posB.position.x * t * Mathf.Pow(1f - t, 2f) + 3f * posC.position.x * Mathf.Pow(t, 2f) * (1f - t) + Mathf.Pow(t, 3f) * posD.position.x;
                 Camera.main.transform.position = new Vector3(x, Camera.main.transform.position.y, Camera.main.transform.position.z);
@@ -47,7 +47,7 @@ public class CameraMove : MonoBehaviour
                 Camera.main.transform.rotation = Quaternion.Slerp(Camera.main.transform.rotation, newLocation.transform.rotation, Time.deltaTime);
             }
 
-            if (!(t < 1f))
+            if (t >= 1f)
             {
                 moving = false;
                 Global.cameraMoving = false;
