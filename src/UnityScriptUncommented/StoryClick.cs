@@ -31,7 +31,7 @@ public class StoryClick : MonoBehaviour
 		}
 		if (storyStart)
 			Global.morestory = storyStart;
-		Global.storytext.text = (String.Empty + texting [nextText]);
+		Global.storytext.text = texting [nextText];
 		if (storyStart) {
 			nextText = nextText + 1;
 			if (nextText == texting.Length) {
